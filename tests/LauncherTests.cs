@@ -109,7 +109,6 @@ namespace Bravevo.GE.SpatslStart.Tests
       Config config = this.NewConfig();
       config.RegistryAcrobatValues.Add(new RegistryAcrobatValue { Key = this.Key("Acrobat"), Text = "Reader" });
       config.RegistryIsoViewValues.Add(new RegistryIsoViewValue { Key = this.Key("IsoView"), Text = "IsoView 5.0" });
-      config.JavaDownloadLink = "java-download.sh";
       string isoView = this.AddScript(config.SetupPathIsoView);
       string java = this.AddScript(config.JavaDownloadLink);
 
@@ -163,7 +162,6 @@ namespace Bravevo.GE.SpatslStart.Tests
     {
       Config config = this.NewConfig();
       config.RegistryJavaValue = this.AddKey(this.Key("JavaSoft"));
-      config.JavaDownloadLink = "java-download.sh";
       string java = this.AddScript(config.JavaDownloadLink);
 
       using (frmStart form = this.Open(config))
