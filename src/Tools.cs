@@ -44,11 +44,12 @@ namespace Bravevo.GE.SpatslStart
     public static void SetConfigValues(Config config, string ConfigFilePath)
     {
       XmlSerializer xSerializer = new XmlSerializer(typeof(Config));
-      StreamWriter xStreamWriter = new StreamWriter(ConfigFilePath);
-      
-      xSerializer.Serialize(xStreamWriter, config);
+      using (StreamWriter xStreamWriter = new StreamWriter(ConfigFilePath))
+      {
+        xSerializer.Serialize(xStreamWriter, config);
 
-      xStreamWriter.Close();
+        xStreamWriter.Close();
+      }
     }
 
     /// <summary>
@@ -64,7 +65,10 @@ namespace Bravevo.GE.SpatslStart
         RegistryKey rk = Registry.LocalMachine.OpenSubKey(key);
 
         if (rk != null)
+        {
+          rk.Close();
           return true;
+        }
       }
       catch (System.Exception)
       { }
@@ -80,7 +84,10 @@ namespace Bravevo.GE.SpatslStart
           RegistryKey rk = Registry.LocalMachine.OpenSubKey(key);
 
           if (rk != null)
+          {
+            rk.Close();
             return true;
+          }
         }
         catch (System.Exception)
         { }

@@ -137,6 +137,16 @@ namespace Bravevo.GE.SpatslStart
       {
         this.m_lblErrorText.Text = string.Format("{0}{1}", ConfigFile, NotFound);
 
+        // Every button action reads the config, so without one the buttons do nothing.
+        this.m_btnStart.MouseDown -= m_btnStart_MouseDown;
+        this.m_btnStart.MouseUp -= m_btnStart_MouseUp;
+        this.m_btnCheckAcrobat.MouseDown -= m_btnCheckAcrobat_MouseDown;
+        this.m_btnCheckAcrobat.MouseUp -= m_btnCheckAcrobat_MouseUp;
+        this.m_btnCheckIsoView.MouseDown -= m_btnCheckIsoView_MouseDown;
+        this.m_btnCheckIsoView.MouseUp -= m_btnCheckIsoView_MouseUp;
+        this.m_btnCheckJava.MouseDown -= m_btnCheckJava_MouseDown;
+        this.m_btnCheckJava.MouseUp -= m_btnCheckJava_MouseUp;
+
         return;
       }
 
@@ -242,7 +252,7 @@ namespace Bravevo.GE.SpatslStart
           if (Directory.Exists(line.Trim()) && !plants.Contains(line.Trim()))
           {
             plants.Add(line.Trim());
-            this.m_lbPlants.Items.Add(line);
+            this.m_lbPlants.Items.Add(line.Trim());
           }
         }
       }

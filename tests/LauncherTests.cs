@@ -51,6 +51,11 @@ namespace Bravevo.GE.SpatslStart.Tests
         Assert.NotNull(form.BackgroundImage);
         Assert.NotNull(form.Icon);
         Assert.NotNull(Find(form, "m_btnStart").BackgroundImage);
+
+        // Without a config the buttons must not act on it.
+        foreach (string button in new[] { "m_btnStart", "m_btnCheckAcrobat", "m_btnCheckIsoView", "m_btnCheckJava" })
+          Press(form, button);
+
         Assert.Equal("config.xml not found !", Find(form, "m_lblErrorText").Text);
         Assert.Equal("x", Find(form, "m_lblStatusAcrobat").Text);
       }
