@@ -207,7 +207,7 @@ namespace Bravevo.GE.SpatslStart
       }
 
       bool isoViewDetected = false;
-      bool isoView_4 = false;
+      bool isoViewNot4Detected = false;
 
       // There is no break, so every entry is checked and the label shows the last match.
       foreach (RegistryIsoViewValue isoView in this.config.RegistryIsoViewValues)
@@ -219,13 +219,13 @@ namespace Bravevo.GE.SpatslStart
           // The button turns to OK only if some match's text does not end in "4.0". A match ending
           // in "4.0" on its own keeps the install action.
           if (!isoView.Text.EndsWith("4.0"))
-            isoView_4 = true;
+            isoViewNot4Detected = true;
           
           isoViewDetected = true;
         }
       }
 
-      if (isoViewDetected && isoView_4)
+      if (isoViewDetected && isoViewNot4Detected)
       {
         this.m_btnCheckIsoView.BackgroundImage = Properties.Resources.ButtonOk;
 
