@@ -89,8 +89,8 @@ namespace Bravevo.GE.SpatslStart
 
     public List<LanguageValue> Languages
     {
-      get { return this.m_languageTexts; }
-      set { this.m_languageTexts = value; }
+      get { return this.m_languages; }
+      set { this.m_languages = value; }
     }
 
     public string CurrentLanguage
@@ -109,7 +109,7 @@ namespace Bravevo.GE.SpatslStart
 
       if (this.Languages != null)
       {
-        foreach (LanguageValue languageValue in this.m_languageTexts)
+        foreach (LanguageValue languageValue in this.m_languages)
         {
           if (languageValue.Name == languageName)
           {
@@ -141,7 +141,7 @@ namespace Bravevo.GE.SpatslStart
 
     private string m_currentLanguage;
 
-    private List<LanguageValue> m_languageTexts;
+    private List<LanguageValue> m_languages;
 
     private List<RegistryAcrobatValue> m_registryAcrobatValues;
 
