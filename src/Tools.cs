@@ -30,8 +30,7 @@ namespace Bravevo.GE.SpatslStart
 
         using (XmlReader reader = XmlReader.Create(File.OpenText(ConfigFilePath), settings))
         {
-          Config config = (Config)xSerializer.Deserialize(reader);
-          return config;
+          return (Config)xSerializer.Deserialize(reader);
         }
       }
       catch (System.Exception) 
@@ -47,8 +46,6 @@ namespace Bravevo.GE.SpatslStart
       using (StreamWriter xStreamWriter = new StreamWriter(ConfigFilePath))
       {
         xSerializer.Serialize(xStreamWriter, config);
-
-        xStreamWriter.Close();
       }
     }
 
@@ -58,8 +55,6 @@ namespace Bravevo.GE.SpatslStart
     /// </summary>
     public static bool CheckRegistryKey(string key)
     {
-      bool returnValue = false;
-
       try
       {
         RegistryKey rk = Registry.LocalMachine.OpenSubKey(key);
@@ -93,7 +88,7 @@ namespace Bravevo.GE.SpatslStart
         { }
       }
 
-      return returnValue;
+      return false;
     }
 
     #endregion Method(s)
